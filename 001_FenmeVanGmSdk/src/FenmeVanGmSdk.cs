@@ -1,0 +1,160 @@
+using FenmeVan.GmSdk.Config;
+using FenmeVan.GmSdk.Crypto;
+using FenmeVan.GmSdk.Json;
+using FenmeVan.GmSdk.Web;
+using System.Collections.Concurrent;
+using System.Text;
+
+namespace FenmeVan.GmSdk;
+
+public static class FenmeVanGmSdk
+{
+    public static string CallApi(
+        string partnerId,
+        string merchantId,
+        string url,
+        string requestData)
+    {
+        var config = ConfigLoader.Load();
+        var clientKey = ConfigLoader.GetClientKey(merchantId);
+
+        var encryptedData = Sm4Crypto.EncryptEcb(requestData, partnerId);
+        var encryptKey = GetEncryptKey(partnerId);
+
+        var bodyJson = JsonSortHelper.AddField(
+            JsonSortHelper.DelField("{\"data\":\"{}\"}", string.Empty),
+            "data", encryptedData);
+        bodyJson = JsonSortHelper.AddField(bodyJson, "encryptKey", encryptKey);
+
+        var headers = new Dictionary<string, string>
+        {
+            ["content-type"] = config.EffectiveHttpContentType
+        };
+        var response = SdkHttpClient.Post(url, bodyJson, headers);
+
+        return BuildResponse(response, partnerId, clientKey);
+    }
+
+    public static string Notify(
+        Dictionary<string, string> httpHeaders,
+        Dictionary<string, string> httpBody)
+    {
+        var config = ConfigLoader.Load();
+        var serverPubCertPath = config.ServerPublicKeyPath;
+        var serverPubKey = CertParser.ExtractPublicKeyFromCer(
+            FindCertPath(serverPubCertPath));
+
+        var dataStr = httpBody.TryGetValue("data", out var dv) ? dv : "";
+        var signStr = httpBody.TryGetValue("sign", out var sv) ? sv : "";
+
+        bool verified;
+        try
+        {
+            verified = Sm2Crypto.Verify(
+                Sm3Digest.HashBytes(Encoding.UTF8.GetBytes(dataStr)),
+                signStr, serverPubKey);
+        }
+        catch
+        {
+            verified = false;
+        }
+
+        if (!verified)
+            return BuildNotifyResult(Signature.Error);
+
+        return BuildNotifyResult(Signature.Success);
+    }
+
+    private static string GetEncryptKey(string accessToken)
+    {
+        var config = ConfigLoader.Load();
+        var serverPubKey = CertParser.ExtractPublicKeyFromCer(
+            FindCertPath(config.ServerPublicKeyPath));
+        return Sm2Crypto.Encrypt(accessToken, serverPubKey);
+    }
+
+    private static string BuildResponse(SdkHttpResponse response, string clientId, ClientKeyConfig? clientKey)
+    {
+        var encryptKey = response.EncryptKey;
+        var body = response.Body ?? "{}";
+        string unEncrypted;
+
+        if (string.IsNullOrEmpty(encryptKey) || clientKey?.Path == null)
+        {
+            unEncrypted = clientId;
+        }
+        else
+        {
+            var clientKeys = CertParser.ParseSm2File(
+                FindCertPath(clientKey.Path), clientKey.Password ?? string.Empty);
+            unEncrypted = Sm2Crypto.Decrypt(encryptKey, clientKeys.privateKeyHex);
+        }
+
+        var responseSign = JsonSortHelper.GetValue(body, "sign");
+
+        var zipBuilder = new StringBuilder();
+        zipBuilder.Append("{");
+
+        var result = JsonSortHelper.DelField(body, "encryptKey");
+        var dataJson = JsonSortHelper.GetSortString(result);
+        var data = JsonSortHelper.GetValue(dataJson, "data");
+
+        if (!string.IsNullOrEmpty(data))
+        {
+            try
+            {
+                var config = ConfigLoader.Load();
+                var serverPubKey = CertParser.ExtractPublicKeyFromCer(
+                    FindCertPath(config.ServerPublicKeyPath));
+                var decryptedData = Sm4Crypto.DecryptEcb(data, unEncrypted);
+                var verified = Sm2Crypto.Verify(
+                    Sm3Digest.Hash(decryptedData), responseSign, serverPubKey);
+
+                if (!verified)
+                {
+                    decryptedData = string.Format(
+                        Signature.Notice1, Signature.Error);
+                }
+
+                zipBuilder.Append($"\"data\":{decryptedData},");
+                zipBuilder.Append("\"code\":\"00\",");
+                zipBuilder.Append($"\"message\":\"{Signature.Success}\"");
+                zipBuilder.Append("}");
+            }
+            catch (Exception ex)
+            {
+                zipBuilder.Clear();
+                zipBuilder.Append("{\"code\":\"99\",\"message\":\"");
+                zipBuilder.Append(ex.Message);
+                zipBuilder.Append("\"}");
+            }
+        }
+        else
+        {
+            zipBuilder.Clear();
+            zipBuilder.Append("{\"code\":\"99\",\"message\":\"");
+            zipBuilder.Append("");
+            zipBuilder.Append("\"}");
+        }
+
+        return zipBuilder.ToString();
+    }
+
+    private static string BuildNotifyResult(string notice)
+    {
+        return $"{{\"code\":\"{(notice == Signature.Success ? "00" : "99")}\",\"message\":\"{notice}\"}}";
+    }
+
+    private static string FindCertPath(string? relativePath)
+    {
+        return System.IO.Path.Combine(
+            AppDomain.CurrentDomain.BaseDirectory, relativePath ?? string.Empty);
+    }
+}
+
+internal static class Signature
+{
+    public const string Success = "验签成功";
+    public const string Error = "验签失败";
+    public const string Notice1 = "{{\"code\":\"99\",\"message\":\"{0}\"}}";
+}
