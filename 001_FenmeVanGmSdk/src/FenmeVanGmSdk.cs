@@ -62,7 +62,11 @@ public static class FenmeVanGmSdk
         if (!verified)
             return BuildNotifyResult(Signature.Error);
 
-        return BuildNotifyResult(Signature.Success);
+        var clientKey = ConfigLoader.GetClientKey(httpHeaders["merchantId"]);
+        var clientKeys = CertParser.ParseSm2File(
+            FindCertPath(clientKey!.Path), clientKey.Password ?? string.Empty);
+        var sm4Key = Sm2Crypto.Decrypt(httpHeaders["encryptKey"], clientKeys.privateKeyHex);
+        return BuildNotifyResult(Signature.Success, Sm4Crypto.DecryptEcb(dataStr, sm4Key));
     }
 
     private static string GetEncryptKey(string accessToken)
@@ -140,9 +144,10 @@ public static class FenmeVanGmSdk
         return zipBuilder.ToString();
     }
 
-    private static string BuildNotifyResult(string notice)
+    private static string BuildNotifyResult(string notice, string? data = null)
     {
-        return $"{{\"code\":\"{(notice == Signature.Success ? "00" : "99")}\",\"message\":\"{notice}\"}}";
+        var dataField = data == null ? string.Empty : $"\"data\":{data},";
+        return $"{{{dataField}\"code\":\"{(notice == Signature.Success ? "00" : "99")}\",\"message\":\"{notice}\"}}";
     }
 
     private static string FindCertPath(string? relativePath)
