@@ -10,6 +10,7 @@ public class HelperTests
     public void JsonSortHelperSortsEditsAndReadsPaths()
     {
         Assert.Equal("{\"a\":[1],\"b\":{\"c\":\"x\"}}", JsonSortHelper.GetSortString("{\"b\":{\"c\":\"x\"},\"a\":[1]}"));
+        Assert.Equal("{\"B\":2,\"_c\":3,\"a\":1}", JsonSortHelper.GetSortString("{\"a\":1,\"_c\":3,\"B\":2}"));
 
         var added = JsonSortHelper.AddField("{\"a\":1}", "b", "2");
         Assert.Equal("{\"a\":1,\"b\":\"2\"}", added);

@@ -51,7 +51,10 @@ public class SdkTests
         var result = FenmeVanGmSdk.CallApi("0123456789abcdef", "NO_SUCH_MERCHANT", GatewayUrl.Value,
             "{\"merchantId\":\"NO_SUCH_MERCHANT\",\"requestId\":\"1\"}");
 
-        Assert.Equal("验签失败", (string?)JsonNode.Parse(result)!["data"]!["message"]);
+        var reply = JsonNode.Parse(result)!;
+        Assert.Equal("99", (string?)reply["code"]);
+        Assert.Equal("验签失败", (string?)reply["message"]);
+        Assert.Equal("验签失败", (string?)reply["data"]!["message"]);
     }
 
     [Fact]

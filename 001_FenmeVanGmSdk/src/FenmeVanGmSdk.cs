@@ -4,6 +4,7 @@ using FenmeVan.GmSdk.Json;
 using FenmeVan.GmSdk.Web;
 using System.Collections.Concurrent;
 using System.Text;
+using System.Text.Json;
 
 namespace FenmeVan.GmSdk;
 
@@ -121,15 +122,15 @@ public static class FenmeVanGmSdk
                 }
 
                 zipBuilder.Append($"\"data\":{decryptedData},");
-                zipBuilder.Append("\"code\":\"00\",");
-                zipBuilder.Append($"\"message\":\"{Signature.Success}\"");
+                zipBuilder.Append($"\"code\":\"{(verified ? "00" : "99")}\",");
+                zipBuilder.Append($"\"message\":\"{(verified ? Signature.Success : Signature.Error)}\"");
                 zipBuilder.Append("}");
             }
             catch (Exception ex)
             {
                 zipBuilder.Clear();
                 zipBuilder.Append("{\"code\":\"99\",\"message\":\"");
-                zipBuilder.Append(ex.Message);
+                zipBuilder.Append(JsonEncodedText.Encode(ex.Message).ToString());
                 zipBuilder.Append("\"}");
             }
         }

@@ -7,7 +7,7 @@ public static class JsonSortHelper
     public static string GetSortString(string jsonStr)
     {
         var jsonObject = JsonNode.Parse(jsonStr)!.AsObject();
-        var sortedKeys = jsonObject.Select(kv => kv.Key).OrderBy(k => k).ToList();
+        var sortedKeys = jsonObject.Select(kv => kv.Key).OrderBy(k => k, StringComparer.Ordinal).ToList();
         var entries = new List<string>();
 
         foreach (var key in sortedKeys)
