@@ -70,35 +70,35 @@ public static class FenmeVanGmSdk
         return BuildNotifyResult(Signature.Success, Sm4Crypto.DecryptEcb(dataStr, sm4Key));
     }
 
-    private static string GetEncryptKey(string accessToken)
+    private static string GetEncryptKey(string sm4Key)
     {
         var config = ConfigLoader.Load();
         var serverPubKey = CertParser.ExtractPublicKeyFromCer(
             FindCertPath(config.ServerPublicKeyPath));
-        return Sm2Crypto.Encrypt(accessToken, serverPubKey);
+        return Sm2Crypto.Encrypt(sm4Key, serverPubKey);
     }
 
-    private static string BuildResponse(SdkHttpResponse response, string clientId, ClientKeyConfig? clientKey)
+    private static string BuildResponse(SdkHttpResponse response, string requestSm4Key, ClientKeyConfig? clientKey)
     {
         var encryptKey = response.EncryptKey;
         var body = response.Body ?? "{}";
-        string unEncrypted;
+        string sm4Key;
 
         if (string.IsNullOrEmpty(encryptKey) || clientKey?.Path == null)
         {
-            unEncrypted = clientId;
+            sm4Key = requestSm4Key;
         }
         else
         {
             var clientKeys = CertParser.ParseSm2File(
                 FindCertPath(clientKey.Path), clientKey.Password ?? string.Empty);
-            unEncrypted = Sm2Crypto.Decrypt(encryptKey, clientKeys.privateKeyHex);
+            sm4Key = Sm2Crypto.Decrypt(encryptKey, clientKeys.privateKeyHex);
         }
 
         var responseSign = JsonSortHelper.GetValue(body, "sign");
 
-        var zipBuilder = new StringBuilder();
-        zipBuilder.Append("{");
+        var resultBuilder = new StringBuilder();
+        resultBuilder.Append("{");
 
         var result = JsonSortHelper.DelField(body, "encryptKey");
         var dataJson = JsonSortHelper.GetSortString(result);
@@ -111,38 +111,38 @@ public static class FenmeVanGmSdk
                 var config = ConfigLoader.Load();
                 var serverPubKey = CertParser.ExtractPublicKeyFromCer(
                     FindCertPath(config.ServerPublicKeyPath));
-                var decryptedData = Sm4Crypto.DecryptEcb(data, unEncrypted);
+                var decryptedData = Sm4Crypto.DecryptEcb(data, sm4Key);
                 var verified = Sm2Crypto.Verify(
                     Sm3Digest.Hash(decryptedData), responseSign, serverPubKey);
 
                 if (!verified)
                 {
                     decryptedData = string.Format(
-                        Signature.Notice1, Signature.Error);
+                        Signature.ErrorDataFormat, Signature.Error);
                 }
 
-                zipBuilder.Append($"\"data\":{decryptedData},");
-                zipBuilder.Append($"\"code\":\"{(verified ? "00" : "99")}\",");
-                zipBuilder.Append($"\"message\":\"{(verified ? Signature.Success : Signature.Error)}\"");
-                zipBuilder.Append("}");
+                resultBuilder.Append($"\"data\":{decryptedData},");
+                resultBuilder.Append($"\"code\":\"{(verified ? "00" : "99")}\",");
+                resultBuilder.Append($"\"message\":\"{(verified ? Signature.Success : Signature.Error)}\"");
+                resultBuilder.Append("}");
             }
             catch (Exception ex)
             {
-                zipBuilder.Clear();
-                zipBuilder.Append("{\"code\":\"99\",\"message\":\"");
-                zipBuilder.Append(JsonEncodedText.Encode(ex.Message).ToString());
-                zipBuilder.Append("\"}");
+                resultBuilder.Clear();
+                resultBuilder.Append("{\"code\":\"99\",\"message\":\"");
+                resultBuilder.Append(JsonEncodedText.Encode(ex.Message).ToString());
+                resultBuilder.Append("\"}");
             }
         }
         else
         {
-            zipBuilder.Clear();
-            zipBuilder.Append("{\"code\":\"99\",\"message\":\"");
-            zipBuilder.Append("");
-            zipBuilder.Append("\"}");
+            resultBuilder.Clear();
+            resultBuilder.Append("{\"code\":\"99\",\"message\":\"");
+            resultBuilder.Append("");
+            resultBuilder.Append("\"}");
         }
 
-        return zipBuilder.ToString();
+        return resultBuilder.ToString();
     }
 
     private static string BuildNotifyResult(string notice, string? data = null)
@@ -162,5 +162,5 @@ internal static class Signature
 {
     public const string Success = "验签成功";
     public const string Error = "验签失败";
-    public const string Notice1 = "{{\"code\":\"99\",\"message\":\"{0}\"}}";
+    public const string ErrorDataFormat = "{{\"code\":\"99\",\"message\":\"{0}\"}}";
 }
