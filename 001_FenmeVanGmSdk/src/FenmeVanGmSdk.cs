@@ -138,7 +138,6 @@ public static class FenmeVanGmSdk
         {
             resultBuilder.Clear();
             resultBuilder.Append("{\"code\":\"99\",\"message\":\"");
-            resultBuilder.Append("");
             resultBuilder.Append("\"}");
         }
 
@@ -153,7 +152,7 @@ public static class FenmeVanGmSdk
 
     private static string FindCertPath(string? relativePath)
     {
-        return System.IO.Path.Combine(
+        return Path.Combine(
             AppDomain.CurrentDomain.BaseDirectory, relativePath ?? string.Empty);
     }
 }

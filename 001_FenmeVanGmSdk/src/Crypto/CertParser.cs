@@ -71,7 +71,7 @@ public static class CertParser
 
                 var ecPriv = (ECPrivateKeyParameters)privParam;
                 var privHex = ecPriv.D.ToString(16).PadLeft(64, '0');
-                return (privHex, (string?)null!);
+                return (privHex, null!);
             }
             throw new Exception("深类型找不到私匙。");
         }

@@ -31,14 +31,14 @@ public static class Sm2Crypto
         var dHex = privateKeyD.PadLeft(64, '0');
         var curve = GMNamedCurves.GetByName("SM2P256V1");
         var domain = new ECDomainParameters(curve.Curve, curve.G, curve.N);
-        var d = new Org.BouncyCastle.Math.BigInteger(dHex, 16);
+        var d = new BigInteger(dHex, 16);
         var param = new ECPrivateKeyParameters(d, domain);
 
         var cipherData = Convert.FromHexString(cipherText);
         var engine = new SM2Engine();
         engine.Init(false, param);
         var decrypted = engine.ProcessBlock(cipherData, 0, cipherData.Length);
-        return System.Text.Encoding.UTF8.GetString(decrypted);
+        return Encoding.UTF8.GetString(decrypted);
     }
 
     public static string Sign(string dataHex, string privateKeyD, string publicKeyHex)
@@ -46,7 +46,7 @@ public static class Sm2Crypto
         var dHex = privateKeyD.PadLeft(64, '0');
         var curve = GMNamedCurves.GetByName("SM2P256V1");
         var domain = new ECDomainParameters(curve.Curve, curve.G, curve.N);
-        var d = new Org.BouncyCastle.Math.BigInteger(dHex, 16);
+        var d = new BigInteger(dHex, 16);
         var param = new ECPrivateKeyParameters(d, domain);
 
         var signer = new SM2Signer(PlainDsaEncoding.Instance);

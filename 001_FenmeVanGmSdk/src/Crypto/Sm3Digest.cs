@@ -18,9 +18,8 @@ public static class Sm3Digest
     public static string HashBytes(byte[] data)
     {
         var digest = new SM3Digest();
-        var input = data;
         var output = new byte[32];
-        digest.BlockUpdate(input, 0, input.Length);
+        digest.BlockUpdate(data, 0, data.Length);
         digest.DoFinal(output, 0);
         return Convert.ToHexString(output);
     }

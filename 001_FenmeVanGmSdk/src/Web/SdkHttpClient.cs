@@ -19,8 +19,7 @@ public static class SdkHttpClient
         string data,
         Dictionary<string, string>? headers)
     {
-        var handler = new HttpClientHandler();
-        using var httpClient = new HttpClient(handler);
+        using var httpClient = new HttpClient(new HttpClientHandler());
         var request = new HttpRequestMessage(HttpMethod.Post, url);
         request.Content = new StringContent(data, Encoding.UTF8);
 
