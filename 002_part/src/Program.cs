@@ -9,7 +9,7 @@ class Program
     {
         // 固定参数
         string apiUrl = args.Length > 0 ? args[0] : "https://apis.5upay.com/onlinePay/query";
-        // The same value is sent as merchantId in the JSON body and as the SDK's appId argument.
+        // The same value is sent as merchantId in the JSON body and as CallApi's merchantId argument.
         string appId = "YOUR_MERCHANT_ID";
         string requestId = "1779720083620";
 

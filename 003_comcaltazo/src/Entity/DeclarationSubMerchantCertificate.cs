@@ -1,5 +1,3 @@
-using com.caltazo.Entity;
-
 namespace com.caltazo.Entity
 {
     /// <summary>
